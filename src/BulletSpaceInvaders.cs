@@ -14,7 +14,7 @@ public class BulletSpaceInvaders : MonoBehaviour
     {
         // Moves by speed each physics step, so travel rate depends on the fixed timestep.
         this.bullet.position += Vector3.up * speed;
-        if (this.bullet.position.y >= Screen.height)
+        if (Camera.main.WorldToScreenPoint(this.bullet.position).y >= Screen.height)
             Destroy(this.gameObject);
     }
 

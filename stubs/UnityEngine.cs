@@ -104,7 +104,13 @@ public static class Input
 
 public static class Time { public static float time; }
 
-public static class Screen { public static int height = 10; }
+public static class Screen { public static int height = 600; }
+
+public class Camera
+{
+    public static Camera main = new();
+    public Vector3 WorldToScreenPoint(Vector3 p) => (p + new Vector3(5, 5)) * (Screen.height / 10);
+}
 
 public static class Application
 {
@@ -120,7 +126,6 @@ public static class Engine
     public static List<(MonoBehaviour, string, float due, float rate)> invokes = new();
     static HashSet<MonoBehaviour> started = new();
 
-    // One frame with these keys held: Start, FixedUpdate, physics, Update, then the due invokes.
     public static void Frame(List<KeyCode> keys)
     {
         Input.down = keys.Except(Input.held).ToList();

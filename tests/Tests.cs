@@ -6,7 +6,6 @@ public class Tests
 {
     const string Invaders = "S,,S,,S,Return,";
 
-    // Each row runs the start on frames split by commas and checks the end of what it printed.
     [Theory]
     [InlineData("S,,S,,S,,S,,S,Return,W", "MainMenu selector (0, -3.5)")]
     [InlineData("W", "MainMenu selector (0, 0)")]
@@ -18,7 +17,7 @@ public class Tests
     [InlineData(Invaders + "Space,Space,Space,Space", "manager (0, 0) bullet (0, 3) bullet (0, 0)")]
     [InlineData(Invaders + "Space,,,,", "SpaceInvaders player (0, 0) base (3, 4) manager (0, 0)")]
     [InlineData(Invaders + "RightArrow,RightArrow,RightArrow,Space,,,,", "enemy (0, 4) base (3, 4) manager (0, 0)")]
-    [InlineData(Invaders + "LeftArrow,Space,,,,,,,,,,", "enemy (0, 4) base (3, 4) manager (0, 0)")]
+    [InlineData(Invaders + "LeftArrow,Space,,,,,", "enemy (0, 4) base (3, 4) manager (0, 0)")]
     [InlineData("S,,S,,S,,S,Return,Mouse0", "https://example.com\nCredits player (0, 0) manager (0, 0)")]
     public void Plays(string frames, string end)
     {
